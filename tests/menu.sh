@@ -3,8 +3,7 @@
 P=0 F=0
 check() { n=$1; shift; if "$@"; then P=$((P+1)); else F=$((F+1)); echo "FAIL: $n"; fi; }
 url=http://127.0.0.1:8080/Default.aspx jar=$(mktemp)
-for i in $(seq 60); do curl -sf $url >/dev/null && break; sleep 2; done
-page=$(curl -s -c $jar $url)
+for i in $(seq 60); do page=$(curl -sf -c $jar $url) && break; sleep 2; done
 one=$(tr -d '\r\n\t' <<<"$page")
 check "top level in displayOrder" grep -q '>Home</a></li><li><a[^>]*>Help</a></li><li><a[^>]*>Reports</a><ul' <<<"$one"
 check "children in their parent in displayOrder" grep -q '>Reports</a><ul[^>]*><li><a[^>]*>Stock</a></li><li><a[^>]*>Sales</a></li></ul>' <<<"$one"
