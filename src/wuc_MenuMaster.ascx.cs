@@ -11,7 +11,7 @@ using MVPClassLib.General;
 
 public partial class Admin_wuc_MenuMaster : System.Web.UI.UserControl
 {
-    AdminCommonFunctions objACF = new AdminCommonFunctions((IDataAccess)new DataAccess("DBServer", "DBCredential"));
+    AdminCommonFunctions objACF = new AdminCommonFunctions(new DataAccess("DBServer", "DBCredential"));
     /// <summary>
     /// Get table
     /// </summary>
