@@ -44,11 +44,10 @@ public partial class Admin_wuc_MenuMaster : System.Web.UI.UserControl
     {
         // Top-level entries have ParentId 0, ordered by displayOrder.
         DataRow[] drsTemp = dtMenu.Select("ParentId=0", "displayOrder");
-        MenuItem mnuItem = null;
         foreach (DataRow drCurrent in drsTemp)
         {
 
-            mnuItem = GiveMenuItem(drCurrent);
+            MenuItem mnuItem = GiveMenuItem(drCurrent);
 
             if (mnuItem != null)
             {
@@ -64,11 +63,10 @@ public partial class Admin_wuc_MenuMaster : System.Web.UI.UserControl
     /// <returns>Menu Item</returns>
     protected MenuItem GiveMenuItem(DataRow drCurrent)
     {
-        MenuItem mainItem = null;
         string pageName = drCurrent["PageName"].ToString();
         // A page of "#" becomes an empty NavigateUrl, so the item renders without a link.
         if (pageName == "#") { pageName = ""; }
-        mainItem = new MenuItem(drCurrent["MenuName"].ToString(), drCurrent["PageID"].ToString(), null, pageName);
+        MenuItem mainItem = new MenuItem(drCurrent["MenuName"].ToString(), drCurrent["PageID"].ToString(), null, pageName);
 
         mainItem.Value = drCurrent["PageID"].ToString();
         // Builds children by recursing for each row whose ParentId equals this PageID, so a row
@@ -76,10 +74,9 @@ public partial class Admin_wuc_MenuMaster : System.Web.UI.UserControl
         // dtMenu property.
         DataRow[] drsChild = dtMenu.Select("ParentId=" + drCurrent["PageID"].ToString(), "displayOrder");
 
-        MenuItem mnuItem;
         foreach (DataRow drChild in drsChild)
         {
-            mnuItem = GiveMenuItem(drChild);
+            MenuItem mnuItem = GiveMenuItem(drChild);
             if (mnuItem != null) { mainItem.ChildItems.Add(mnuItem); }
         }
         return mainItem;
